@@ -12,13 +12,13 @@ namespace GroundSubstation
         static IEnumerable<CodeInstruction> CheckConditions(IEnumerable<CodeInstruction> instructions)
         {
             var matcher = new CodeMatcher(instructions);
-            // Finds the ldloc.3 that starts the check after the isinst/stfld/brfalse sequence; the
+            // Finds the ldloc.3 that starts the check before the loads of desc and hasBuildCollider and the brfalse; the
             // rewrite assumes this exact IL shape, so a game update that reorders it leaves the
             // method unchanged or misaligned.
             matcher.MatchForward(false, 
                 new CodeMatch(OpCodes.Ldloc_3), 
-                new CodeMatch(i => i.opcode == OpCodes.Isinst), 
-                new CodeMatch(i => i.opcode == OpCodes.Stfld),
+                new CodeMatch(i => i.opcode == OpCodes.Ldfld), 
+                new CodeMatch(i => i.opcode == OpCodes.Ldfld),
                 new CodeMatch(OpCodes.Brfalse),
                 new CodeMatch(OpCodes.Ldloc_3)
             ).Advance(1).SetAndAdvance(OpCodes.Ldarg_0, null).SetInstructionAndAdvance(
